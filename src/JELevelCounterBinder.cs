@@ -1,0 +1,18 @@
+using Assets.Scripts.System.Level;
+using Assets.Scripts.System.Localization;
+using UnityEngine;
+
+/// <summary>
+/// Holds only label references; nothing here sets their text.
+/// </summary>
+public class JELevelCounterBinder : MonoBehaviour
+{
+    // Used to show amount of levels completed
+    public UILabel labelProgress;
+    // The displayed text that indicates what the label is about
+    public UILabel labelTypeOfProgress;
+    /// <summary>
+    /// Not described by the comments above.
+    /// </summary>
+    public UILabel rewardLabel;
+}
