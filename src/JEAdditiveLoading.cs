@@ -22,7 +22,6 @@ public class JEAdditiveLoading : MonoBehaviour
 		// Each enable starts a new additive load and overwrites the previous operation.
 		currentLoadingOp = Application.LoadLevelAdditiveAsync(sceneNameToLoad);
 		currentLoadingOp.allowSceneActivation=true;
-		// The slider is set once here from the initial progress; Update does not change it.
 		loadingSlider.value=currentLoadingOp.progress;
 		loadingScreen.SetActive(true);
 
@@ -33,7 +32,12 @@ public class JEAdditiveLoading : MonoBehaviour
 	{
 		if(currentLoadingOp!=null)
 		{
-
+			loadingSlider.value=currentLoadingOp.progress;
+			if(currentLoadingOp.isDone)
+			{
+				loadingScreen.SetActive(false);
+				currentLoadingOp=null;
+			}
 		}
 
 	} 

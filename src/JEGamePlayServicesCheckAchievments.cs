@@ -1,6 +1,4 @@
 using UnityEngine;
-using com.ootii.Cameras;
-using UnityEngine.UI;
 
 public class JEGamePlayServicesCheckAchievments : MonoBehaviour
 {

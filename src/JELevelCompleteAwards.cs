@@ -10,17 +10,17 @@ public class JELevelCompleteAwards : MonoBehaviour
 {
     [Header("Level Tag")]
     public JETagSimple levelTag;
-    public OnTriggerInteraction onHasNotCompletedLevel;
-    public OnTriggerInteraction onHasCompletedLevel;
+    public JEOnTriggerInteraction onHasNotCompletedLevel;
+    public JEOnTriggerInteraction onHasCompletedLevel;
     [Header("All ontriggers are run independently of each other")]
-    public OnTriggerInteraction onHasCompletedOneStar;
-    public OnTriggerInteraction onHasCompletedTwoStar;
-    public OnTriggerInteraction onHasCompletedThreeStar;
-    public OnTriggerInteraction onNothingNew;
-    public OnTriggerInteraction onNothingNewEverythingCompleted;
-    public OnTriggerInteraction onFirstCompletedOneStar;
-    public OnTriggerInteraction onFirstCompletedTwoStar;
-    public OnTriggerInteraction onFirstCompletedThreeStar;
+    public JEOnTriggerInteraction onHasCompletedOneStar;
+    public JEOnTriggerInteraction onHasCompletedTwoStar;
+    public JEOnTriggerInteraction onHasCompletedThreeStar;
+    public JEOnTriggerInteraction onNothingNew;
+    public JEOnTriggerInteraction onNothingNewEverythingCompleted;
+    public JEOnTriggerInteraction onFirstCompletedOneStar;
+    public JEOnTriggerInteraction onFirstCompletedTwoStar;
+    public JEOnTriggerInteraction onFirstCompletedThreeStar;
 
     void OnEnable()
     {

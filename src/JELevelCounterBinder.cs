@@ -1,5 +1,4 @@
 using Assets.Scripts.System.Level;
-using Assets.Scripts.System.Localization;
 using UnityEngine;
 
 /// <summary>

@@ -6,7 +6,7 @@ public class JEOnLevelChange : MonoBehaviour {
 	/// Experience value at which the actions below should fire.
 	/// </summary>
 	public int levelChangeOnXp;
-	public OnTriggerInteraction onLevelReached;
+	public JEOnTriggerInteraction onLevelReached;
 
 	public void Trigger()
 	{
