@@ -82,8 +82,6 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject { get; internal set; }
-		public Transform transform { get { return gameObject.transform; } }
-		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 	}
 
 	public class Behaviour : Component { }
@@ -91,7 +89,7 @@ namespace UnityEngine
 	public class Camera : Behaviour { }
 	public class Transform : Component { public Vector3 position; }
 
-	public struct Vector3 { public float x, y, z; }
+	public struct Vector3 { }
 	public record struct Color(float r, float g, float b, float a) { public static Color white { get { return new Color(1, 1, 1, 1); } } }
 	public record struct Rect(float x, float y, float width, float height);
 
@@ -142,7 +140,7 @@ namespace UnityEngine
 	public static class PlayerPrefs
 	{
 		static readonly Dictionary<string, int> ints = new Dictionary<string, int>();
-		public static int GetInt(string key, int defaultValue = 0) { int value; return ints.TryGetValue(key, out value) ? value : defaultValue; }
+		public static int GetInt(string key) { int value; ints.TryGetValue(key, out value); return value; }
 		public static void SetInt(string key, int value) { ints[key] = value; }
 	}
 
