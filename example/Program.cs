@@ -5,38 +5,33 @@ using UnityEngine;
 
 static class Program
 {
-	static T Add<T>(GameObject gameObject) where T : Component, new()
-	{
-		return gameObject.AddComponent<T>();
-	}
-
 	static void Main()
 	{
 		Application.isEditor = true;
 		GameObject scene = new GameObject("Scene");
 		scene.SetActive(false);
-		Add<JEApplicationQuit>(scene);
-		Add<JECrashFixerOnGUI>(scene);
-		JEAdditiveLoading loading = Add<JEAdditiveLoading>(scene);
+		scene.AddComponent<JEApplicationQuit>();
+		scene.AddComponent<JECrashFixerOnGUI>();
+		JEAdditiveLoading loading = scene.AddComponent<JEAdditiveLoading>();
 		loading.sceneNameToLoad = "GUIScene_Talents";
 		loading.loadingScreen = new GameObject("Loading Screen");
-		loading.loadingSlider = Add<UISlider>(loading.loadingScreen);
+		loading.loadingSlider = loading.loadingScreen.AddComponent<UISlider>();
 		loading.loadingScreen.SetActive(false);
 
 		GameObject zombie = new GameObject("Zombie");
 		zombie.SetActive(false);
-		Add<ActionBase>(zombie);
-		Add<JETDUnitKillTimer>(zombie).timeAlive = 0.5f;
+		zombie.AddComponent<ActionBase>();
+		zombie.AddComponent<JETDUnitKillTimer>().timeAlive = 0.5f;
 
 		GameObject shop = new GameObject("Shop");
 		shop.SetActive(false);
-		JEPurchaseItem item = Add<JEPurchaseItem>(shop);
+		JEPurchaseItem item = shop.AddComponent<JEPurchaseItem>();
 		item.itemInfoTitle = "Sniper Rifle";
 		item.itemRewardText = "+100k";
-		JEPurchaseNotificationDialog dialog = Add<JEPurchaseNotificationDialog>(shop);
-		dialog.itemTitle = Add<UILabel>(shop);
-		dialog.itemRewardText = Add<UILabel>(shop);
-		dialog.confirm = Add<ButtonClicked>(new GameObject("Confirm"));
+		JEPurchaseNotificationDialog dialog = shop.AddComponent<JEPurchaseNotificationDialog>();
+		dialog.itemTitle = shop.AddComponent<UILabel>();
+		dialog.itemRewardText = shop.AddComponent<UILabel>();
+		dialog.confirm = new GameObject("Confirm").AddComponent<ButtonClicked>();
 		dialog.confirmEvent = d => Console.WriteLine("Bought " + dialog.itemTitle.text + " for " + dialog.itemRewardText.text);
 
 		GameObject[] objects = { scene, zombie, shop };
