@@ -7,7 +7,7 @@ public class JEHideManager : MonoBehaviour {
 
 		
 	// Use this for initialization
-	void Start () {
+	void OnEnable () {
 		// Holds the opposite of the shared state so the call below always passes the equality
 		// check and applies it.
 		currentState = !JEHideSceneObject.ActiveState;

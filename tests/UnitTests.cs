@@ -58,6 +58,11 @@ public class UnitTests
 		Assert.True(shown.activeSelf);
 		Assert.True(hidden.activeSelf);
 		manager.gameObject.SetActive(false);
+		manager.gameObject.SetActive(true);
+		hide.gameObject.SetActive(true);
+		Assert.False(shown.activeSelf);
+		hide.gameObject.SetActive(false);
+		manager.gameObject.SetActive(false);
 		late.gameObject.SetActive(false);
 	}
 
