@@ -45,13 +45,11 @@ public class UnitTests
 	{
 		GameObject shown = new GameObject("shown");
 		JEHideManager manager = Scene.Make<JEHideManager>(m => m.objectsToHide = new[] { shown });
-		manager.gameObject.SendMessage("Start");
 		JEHideSceneObject hide = Scene.Make<JEHideSceneObject>();
 		Assert.False(shown.activeSelf);
 
 		GameObject hidden = new GameObject("hidden");
 		JEHideManager late = Scene.Make<JEHideManager>(m => m.objectsToHide = new[] { hidden });
-		late.gameObject.SendMessage("Start");
 		Assert.False(hidden.activeSelf);
 
 		hide.gameObject.SetActive(false);
