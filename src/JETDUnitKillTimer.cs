@@ -34,24 +34,23 @@ public class JETDUnitKillTimer : MonoBehaviour
 			timeLeft -= Time.deltaTime;
 			if (timeLeft <= 0)
 			{
-				GameObject theObject = this.gameObject;
 				ActionBase action;
 				// Without an action component the object is only deactivated and deathType is
 				// ignored.
-				if (Globals.GetActionOnObject(theObject, out action))
+				if (Globals.GetActionOnObject(gameObject, out action))
 				{
 					action.SetDeathType(deathType);
 					action.OnDeath(0);
 
 					HealthBase health;
-					if (Globals.GetHealthOnObject(theObject, out health))
+					if (Globals.GetHealthOnObject(gameObject, out health))
 					{
 						health.ForceDead(deathType);
 					}
 				}
 				else
 				{
-					theObject.SetActive(false);
+					gameObject.SetActive(false);
 				}
 			}
 		}
