@@ -12,7 +12,7 @@ public class JEGamePlayServicesCheckAchievments : MonoBehaviour
 	{
 		this.activationButton.gameObject.SetActive( true );
 		// The handler is added on every Start, so it assumes Start runs once per object.
-		this.activationButton.OnFullButtonClick += new ButtonClicked.NotificationStatus( this.NotificationStatus );
+		this.activationButton.OnFullButtonClick += this.NotificationStatus;
 		if( iosActivationButton != null )
 		{
 			this.iosActivationButton.gameObject.SetActive( false );
