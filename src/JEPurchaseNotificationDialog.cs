@@ -50,7 +50,7 @@ public class JEPurchaseNotificationDialog : JEModalDialog {
 	private void ConfirmClicked(ButtonClicked sender, bool Clicked)
 	{
 		// if there is a confirmEvent to run --> run it
-		if (confirmEvent != null){confirmEvent(this);};
+		if (confirmEvent != null) confirmEvent(this);
 		Close();
 	}
 	#endregion
