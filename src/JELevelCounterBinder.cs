@@ -10,8 +10,5 @@ public class JELevelCounterBinder : MonoBehaviour
     public UILabel labelProgress;
     // The displayed text that indicates what the label is about
     public UILabel labelTypeOfProgress;
-    /// <summary>
-    /// Not described by the comments above.
-    /// </summary>
     public UILabel rewardLabel;
 }
